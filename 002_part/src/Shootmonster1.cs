@@ -1,0 +1,34 @@
+using UnityEngine;
+
+/// <summary>
+/// After bool1 arms, waits timer seconds, then starts the parent's waypoints and "run" trigger.
+/// </summary>
+public class Shootmonster1 : MonoBehaviour {
+	public GameObject parent;
+	public float timer;
+	float count;
+	bool bool1;
+	Animator anim;
+	void Start () {
+		// The as-cast leaves anim null if parent has no Animator.
+		anim = parent.gameObject.GetComponent(typeof(Animator))as Animator;
+	}
+
+	void Update () {
+
+		if (bool1 == true) {
+			count = count + 1 * Time.deltaTime;
+			if (count > timer)  {
+				
+				bool1 = false;
+				parent.GetComponent<WaypointMover>().enabled = true;
+				anim.SetTrigger("run");
+				
+			}
+		} else {
+			count = 0;
+		}
+
+	}
+
+}
