@@ -16,9 +16,9 @@ public class Loadingscript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Once the timer pushes i to 5, it restarts at 0.
+        // Once the timer pushes i to 5, it restarts at 1.
         if (i > 4)
-            i = 0;
+            i = 1;
         switch (i)
         {
             case 4: //empty case

@@ -33,4 +33,11 @@ public class PeopleShoot1 : MonoBehaviour {
 		}
 
 	}
+
+	void OnTriggerEnter(Collider col){
+		if(col.gameObject.tag.Equals ("Arrow")) 
+		{
+			bool1 = true;
+		}
+	}
 }

@@ -31,4 +31,10 @@ public class Shootmonster1 : MonoBehaviour {
 
 	}
 
+	void OnTriggerEnter(Collider col){
+		if(col.gameObject.tag.Equals ("Arrow")) 
+		{
+			bool1 = true;
+		}
+	}
 }

@@ -36,12 +36,12 @@ public class stagkill : MonoBehaviour {
 			
 		}
 
-			// Count keeps 1 when reset, so bool1 stays true and with timer below 1 the stag would
-			// resume walking every frame.
+			// Count goes back to 1 and bool1 is cleared, so the graze timer waits for the next
+			// waypoint; with timer below 1 the stag would still resume walking every frame.
 			if (count > timer) 
 			{        
 				count =1;
-				bool1 = true;
+				bool1 = false;
 
 			this.gameObject.transform.animation.Stop ("idleEat");
 		

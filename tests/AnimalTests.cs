@@ -1,0 +1,80 @@
+using UnityEngine;
+using Xunit;
+
+// Animals and people.
+public class AnimalTests : Scene {
+	[Fact]
+	public void PeopleShoot1SendsParent1RunningTimerSecondsAfterAnArrow () {
+		PeopleShoot1 shot = Add<PeopleShoot1> ();
+		shot.timer = 2;
+		shot.parent = Obj ("people");
+		shot.parent1 = Obj ("rider");
+		WaypointMover mover = shot.parent1.AddComponent<WaypointMover> ();
+		AudioSource sound = shot.parent1.AddComponent<AudioSource> ();
+		mover.enabled = sound.enabled = false;
+		shot.parent1.AddComponent<Animation> ();
+		Run (0.25f);
+		Enter (shot, "rock");
+		Run (3);
+		Assert.False (mover.enabled);
+		Enter (shot, "arrow", "Arrow");
+		Run (2);
+		Assert.False (mover.enabled);
+		Run (0.25f);
+		Assert.True (mover.enabled && sound.enabled && shot.parent1.animation.IsPlaying ("horseRun"));
+	}
+
+	[Fact]
+	public void Shootmonster1SendsParentRunningTimerSecondsAfterAnArrow () {
+		Shootmonster1 shot = Add<Shootmonster1> ();
+		shot.timer = 2;
+		shot.parent = Obj ("monster");
+		WaypointMover mover = shot.parent.AddComponent<WaypointMover> ();
+		mover.enabled = false;
+		Animator animator = shot.parent.AddComponent<Animator> ();
+		Run (0.25f);
+		Enter (shot, "rock");
+		Run (3);
+		Enter (shot, "arrow", "Arrow");
+		Run (2);
+		Assert.False (mover.enabled);
+		Assert.Empty (animator.triggers);
+		Run (0.25f);
+		Assert.True (mover.enabled);
+		Assert.Equal (new[] { "run" }, animator.triggers);
+	}
+
+	[Fact]
+	public void StagGrazesTheFullTimeAtEachWaypoint () {
+		stagkill stag = Add<stagkill> ("stag");
+		stag.timer = 3;
+		stag.timer1 = 10;
+		WaypointMover mover = stag.gameObject.AddComponent<WaypointMover> ();
+		Animation clips = stag.gameObject.AddComponent<Animation> ();
+		Run (0.25f);
+		for (int waypoint = 1; waypoint <= 2; waypoint++) {
+			Enter (stag, "waypoint");
+			Run (2);
+			Assert.True (clips.IsPlaying ("idleEat") && !mover.enabled);
+			Run (0.25f);
+			Assert.True (clips.IsPlaying ("walk") && mover.enabled);
+			Run (1.5f);
+		}
+	}
+
+	[Fact]
+	public void StagHitByAnArrowDiesAndGoesTimer1LessOneSecondLater () {
+		stagkill stag = Add<stagkill> ("stag");
+		stag.timer = 3;
+		stag.timer1 = 3;
+		WaypointMover mover = stag.gameObject.AddComponent<WaypointMover> ();
+		stag.gameObject.AddComponent<Animation> ().Play ("walk");
+		Run (0.25f);
+		Enter (stag, "arrow", "Arrow");
+		Run (2);
+		Assert.True (stag.animation.IsPlaying ("death") && !mover.enabled);
+		Assert.False (stag == null);
+		Run (0.25f);
+		Assert.True (stag == null);
+	}
+}
