@@ -77,4 +77,92 @@ public class AnimalTests : Scene {
 		Run (0.25f);
 		Assert.True (stag == null);
 	}
+
+	[Fact]
+	public void EnemyAroundHorseIdlesThenSoundsForTheArcher () {
+		EnemyAroundHorse guard = Add<EnemyAroundHorse> ();
+		guard.gameObject.AddComponent<AudioSource> ();
+		guard.enemy = Obj ("rider");
+		WaypointMover mover = guard.enemy.AddComponent<WaypointMover> ();
+		guard.enemy.AddComponent<Animation> ();
+		Run (0.25f);
+		Assert.True (guard.enemy.animation.IsPlaying ("horseIdle") && !mover.enabled);
+		Enter (guard, "archer1");
+		Assert.False (guard.move || guard.audio.isPlaying);
+		Enter (guard, "archer");
+		Assert.True (guard.move && guard.audio.isPlaying);
+	}
+
+	[Fact]
+	public void EnemyAroundTribesmenHoldsTheEnemyStill () {
+		EnemyAroundtribesmen guard = Add<EnemyAroundtribesmen> ();
+		guard.enemy = Obj ("tribesman");
+		WaypointMover mover = guard.enemy.AddComponent<WaypointMover> ();
+		Run (0.25f);
+		Assert.False (mover.enabled);
+	}
+
+	[Fact]
+	public void AfricansAttackTriggersTheAttackOfAnAfrican () {
+		africansattack zone = Add<africansattack> ();
+		Enter (zone, "archer");
+		GameObject african = Obj ("african");
+		Animator animator = african.AddComponent<Animator> ();
+		zone.gameObject.SendMessage ("OnTriggerEnter", african.AddComponent<Collider> ());
+		Assert.Equal (new[] { "attack" }, animator.triggers);
+	}
+
+	[Fact]
+	public void KillMonsterSoundsTheParentAndGoesOnAnArrow () {
+		killmonster body = Add<killmonster> ();
+		body.parent = Obj ("monster");
+		body.parent.AddComponent<AudioSource> ();
+		Enter (body, "rock");
+		Run (0.25f);
+		Assert.True (body != null && !body.parent.audio.isPlaying);
+		Enter (body, "arrow", "Arrow");
+		Run (0.25f);
+		Assert.True (body == null && body.parent.audio.isPlaying);
+	}
+
+	[Fact]
+	public void StartGameShowsTheHorseZoneAndSetsTheLionRunning () {
+		startgame trigger = Add<startgame> ();
+		TouchZone zone = Horse (trigger.ctrl = Add<TouchController> ());
+		trigger.lion = Obj ("lion");
+		WaypointMover mover = trigger.lion.AddComponent<WaypointMover> ();
+		mover.enabled = false;
+		trigger.lion.AddComponent<Animation> ();
+		Run (0.25f);
+		Enter (trigger, "archer");
+		Assert.True (zone.disableGui && !mover.enabled);
+		Enter (trigger, "archer1");
+		Run (0.25f);
+		Assert.True (!zone.disableGui && trigger.lion.animation.IsPlaying ("run") && mover.enabled && trigger == null);
+	}
+
+	[Fact]
+	public void StartGame1IdlesTheLionThenShowsTheHorseZoneAndSetsItRunning () {
+		startgame1 trigger = Add<startgame1> ();
+		TouchZone zone = Horse (trigger.ctrl = Add<TouchController> ());
+		trigger.lion = Obj ("lion");
+		WaypointMover mover = trigger.lion.AddComponent<WaypointMover> ();
+		mover.enabled = false;
+		Animator animator = trigger.lion.AddComponent<Animator> ();
+		Run (0.25f);
+		Enter (trigger, "archer");
+		Assert.True (zone.disableGui && !mover.enabled);
+		Assert.Equal (new[] { "idle" }, animator.triggers);
+		Enter (trigger, "archer1");
+		Run (0.25f);
+		Assert.True (!zone.disableGui && mover.enabled && trigger == null);
+		Assert.Equal (new[] { "idle", "run" }, animator.triggers);
+	}
+
+	static TouchZone Horse (TouchController ctrl) {
+		TouchZone zone = Add<TouchZone> ("Horse");
+		zone.disableGui = true;
+		ctrl.touchZones = new[] { Add<TouchZone> ("Fire"), zone };
+		return zone;
+	}
 }
