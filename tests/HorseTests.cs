@@ -7,7 +7,7 @@ public class HorseTests : Scene {
 	[InlineData ("horseRun", "runHorse")]
 	[InlineData ("horseWalk", "walkHorse")]
 	[InlineData ("horseJump", "jumpHorse")]
-	public void GetOnHorseMirrorsTheHorsesGaitOnTheArcher (string gait, string riding) {
+	public void GetOnHorseMirrorsTheHorsesGaitOnTheArcherUntilItStands (string gait, string riding) {
 		GetOnHorse rider = Add<GetOnHorse> ();
 		rider.archer = Obj ("archer");
 		rider.horse = Obj ("horse");
@@ -17,6 +17,9 @@ public class HorseTests : Scene {
 		rider.horse.AddComponent<Animation> ().Play (gait);
 		Run (0.25f);
 		Assert.True (archer.IsPlaying (riding) && hooves.enabled);
+		rider.horse.animation.Play ("horseIdle");
+		Run (0.25f);
+		Assert.True (archer.IsPlaying ("idleHorse") && !hooves.enabled);
 	}
 
 	[Fact]

@@ -18,8 +18,8 @@ public class GetOnHorse : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-			// Run, walk and jump are checked in that order; if more than one is playing, the last
-			// matching Play call wins.
+			// Run, walk, jump and idle are checked in that order; if more than one is playing, the
+			// last matching Play call wins.
 			if(horse.transform.animation.IsPlaying("horseRun"))
 		{
 			archer.transform.animation.Play ("runHorse");
@@ -53,6 +53,12 @@ public class GetOnHorse : MonoBehaviour {
 				archer.transform.animation.Play ("idleHorse");
 				horse.GetComponent<AudioSource>().enabled = false;
 			}
+		}
+
+		if(horse.transform.animation.IsPlaying("horseIdle"))
+		{
+			archer.transform.animation.Play ("idleHorse");
+			horse.GetComponent<AudioSource>().enabled = false;
 		}
 	}
 }
