@@ -19,8 +19,7 @@ Animator anim;
 	// Update is called once per frame
 	void Update () {
 
-		bool b = true;
-		if (bool1 == b) {
+		if (bool1 == true) {
 			
 			count = count + 1 * Time.deltaTime;
 			

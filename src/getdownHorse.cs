@@ -24,9 +24,7 @@ public float timer;
 	// Update is called once per frame
 	void Update () {
 
-		bool b = true;
-
-		if (move == b) {
+		if (move == true) {
 			
 			count = count + 1 * Time.deltaTime;
 			

@@ -28,9 +28,7 @@ public class stagkill : MonoBehaviour {
 	void Update () {
 
 
-		bool b = true;
-
-		if (bool1 == b) {
+		if (bool1 == true) {
 			
 			count = count + 1 * Time.deltaTime;
 			
@@ -49,7 +47,7 @@ public class stagkill : MonoBehaviour {
 			this.gameObject.transform.animation.Play("walk");
 			}
 
-			if (bool2 == b) {
+			if (bool2 == true) {
 			
 			count1 = count1 + 1 * Time.deltaTime;
 			
