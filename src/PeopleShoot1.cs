@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Once bool1 is set, counts timer seconds and then sends parent1 running with sound.
+/// Once an arrow hits, counts timer seconds and then sends parent1 running with sound.
 /// </summary>
 public class PeopleShoot1 : MonoBehaviour {
 	Animator anim;
@@ -9,7 +9,7 @@ public class PeopleShoot1 : MonoBehaviour {
 	public GameObject parent1;
 	public float timer;
 	float count;
-	bool bool1;
+	bool hit;
 	// Use this for initialization
 	void Start () {
 		anim = (Animator)parent.GetComponent ("Animator");
@@ -17,11 +17,11 @@ public class PeopleShoot1 : MonoBehaviour {
 	
 	void Update () {
 
-		if (bool1 == true) {
+		if (hit == true) {
 			count = count + 1 * Time.deltaTime;
 			if (count > timer)  {
 				
-				bool1 = false;
+				hit = false;
 				parent1.GetComponent<WaypointMover>().enabled = true;
 				parent1.GetComponent<AudioSource>().enabled = true;
 				parent1.gameObject.animation.Play ("horseRun");
@@ -37,7 +37,7 @@ public class PeopleShoot1 : MonoBehaviour {
 	void OnTriggerEnter(Collider col){
 		if(col.gameObject.tag.Equals ("Arrow")) 
 		{
-			bool1 = true;
+			hit = true;
 		}
 	}
 }

@@ -1,13 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// After bool1 arms, waits timer seconds, then starts the parent's waypoints and "run" trigger.
+/// After an arrow hits, waits timer seconds, then starts the parent's waypoints and "run" trigger.
 /// </summary>
 public class Shootmonster1 : MonoBehaviour {
 	public GameObject parent;
 	public float timer;
 	float count;
-	bool bool1;
+	bool hit;
 	Animator anim;
 	void Start () {
 		// The as-cast leaves anim null if parent has no Animator.
@@ -16,11 +16,11 @@ public class Shootmonster1 : MonoBehaviour {
 
 	void Update () {
 
-		if (bool1 == true) {
+		if (hit == true) {
 			count = count + 1 * Time.deltaTime;
 			if (count > timer)  {
 				
-				bool1 = false;
+				hit = false;
 				parent.GetComponent<WaypointMover>().enabled = true;
 				anim.SetTrigger("run");
 				
@@ -34,7 +34,7 @@ public class Shootmonster1 : MonoBehaviour {
 	void OnTriggerEnter(Collider col){
 		if(col.gameObject.tag.Equals ("Arrow")) 
 		{
-			bool1 = true;
+			hit = true;
 		}
 	}
 }

@@ -7,25 +7,25 @@ using UnityEngine;
 public class deathofmonster : MonoBehaviour {
 Animator anim;
 	float count;
-	bool bool1;
+	bool dying;
 	public float timer;
 	// Use this for initialization
 	void Start () {
 		anim = (Animator)this.GetComponent("Animator");
 		count = 0;
-		bool1 = false;
+		dying = false;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 
-		if (bool1 == true) {
+		if (dying == true) {
 			
 			count = count + 1 * Time.deltaTime;
 			
 		}
 
-			// Count only grows after bool1 is set, so with timer at 0 or more this cannot fire on
+			// Count only grows after dying is set, so with timer at 0 or more this cannot fire on
 			// the first frame.
 			if (count > timer) 
 			{
@@ -39,7 +39,7 @@ Animator anim;
 			if (GameObject.FindGameObjectWithTag ("head") == null) {
 			this.gameObject.GetComponent<WaypointMover>().enabled = false;
 			anim.SetTrigger ("kill");
-			bool1 = true;
+			dying = true;
 
 
 		}

@@ -10,36 +10,36 @@ public class stagkill : MonoBehaviour {
 	public float timer;
 	public float timer1;
 	float count;
-	bool bool1;
+	bool grazing;
 
-	float count1;
-	bool bool2;
+	float deathCount;
+	bool dying;
 	// Use this for initialization
 	void Start () {
-		bool1 = false;
+		grazing = false;
 		// Both counters start at 1, so each delay is the timer minus one second; timer 3 means
 		// about 2 seconds of grazing.
 		count = 1;
-		bool2 = false;
-		count1 = 1;
+		dying = false;
+		deathCount = 1;
 	}
 
 	// Update is called once per frame
 	void Update () {
 
 
-		if (bool1 == true) {
+		if (grazing == true) {
 			
 			count = count + 1 * Time.deltaTime;
 			
 		}
 
-			// Count goes back to 1 and bool1 is cleared, so the graze timer waits for the next
+			// Count goes back to 1 and grazing is cleared, so the graze timer waits for the next
 			// waypoint; with timer below 1 the stag would still resume walking every frame.
 			if (count > timer) 
 			{        
 				count =1;
-				bool1 = false;
+				grazing = false;
 
 			this.gameObject.transform.animation.Stop ("idleEat");
 		
@@ -47,15 +47,15 @@ public class stagkill : MonoBehaviour {
 			this.gameObject.transform.animation.Play("walk");
 			}
 
-			if (bool2 == true) {
+			if (dying == true) {
 			
-			count1 = count1 + 1 * Time.deltaTime;
+			deathCount = deathCount + 1 * Time.deltaTime;
 			
 		}
 
-			// count1 keeps its start value of 1 until an arrow sets bool2, so a timer1 below 1
+			// deathCount keeps its start value of 1 until an arrow sets dying, so a timer1 below 1
 			// destroys the stag before it is ever hit.
-			if (count1 > timer1) 
+			if (deathCount > timer1) 
 			{      
 			Destroy(this.gameObject);
 			
@@ -69,9 +69,9 @@ public class stagkill : MonoBehaviour {
 				this.gameObject.transform.animation.Play ("death");
 		
 			this.gameObject.GetComponent<WaypointMover> ().enabled = false;
-				bool2 = true;
-				// Clearing bool1 stops the graze timer so a dead stag does not stand up and walk.
-				bool1 = false;
+				dying = true;
+				// Clearing grazing stops the graze timer so a dead stag does not stand up and walk.
+				grazing = false;
 
 			}
 		if(col.gameObject.name.Equals ("waypoint"))
@@ -80,7 +80,7 @@ public class stagkill : MonoBehaviour {
 		
 			this.gameObject.GetComponent<WaypointMover> ().enabled = false;
 			this.gameObject.transform.animation.Play ("idleEat");
-			bool1 = true;
+			grazing = true;
 		}
 	}
 

@@ -10,10 +10,10 @@ public class swordattack : MonoBehaviour {
 	float count;
 	float timer;
 
-	bool bool1;
+	bool striking;
 	// Use this for initialization
 	void Start () {
-		bool1 = false;
+		striking = false;
 		count = 1;
 		// Count restarts at 1 with timer 2, so the lock lasts about one second.
 		timer = 2;
@@ -22,7 +22,7 @@ public class swordattack : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		if (bool1 == true) {
+		if (striking == true) {
 			
 			count = count + 1 * Time.deltaTime;
 			
@@ -30,7 +30,7 @@ public class swordattack : MonoBehaviour {
 		
 		if (count > timer) 
 		{        
-			bool1 = false;
+			striking = false;
 			count = 1;
 			horse.GetComponent<ThirdPersonController>().enabled = true;
 		}
@@ -43,7 +43,7 @@ public class swordattack : MonoBehaviour {
 			horse.GetComponent<ThirdPersonController>().enabled =false;
 			horse.transform.animation.Play ("swordStrike1");
 
-			bool1 = true;
+			striking = true;
 
 
 		}
