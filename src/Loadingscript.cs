@@ -8,9 +8,9 @@ public class Loadingscript : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // The method is looked up by name, so renaming LaunchProjectile silently stops the dots.
+        // The method is looked up by name, so renaming NextDots silently stops the dots.
         // Ticks start after 2s, then repeat every 0.3s.
-        InvokeRepeating("LaunchProjectile", 2.0f, 0.3f);
+        InvokeRepeating("NextDots", 2.0f, 0.3f);
     }
 
     // Update is called once per frame
@@ -40,7 +40,7 @@ public class Loadingscript : MonoBehaviour
                 break;
         }
     }
-    void LaunchProjectile()
+    void NextDots()
     {
         i += 1;
     }
